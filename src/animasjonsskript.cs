@@ -67,13 +67,13 @@ public class animasjonsskript : MonoBehaviour
 			print("Jump");
         }
 
-       else if (Input.GetKeyDown(KeyCode.D))
+       else if (Input.GetKeyDown(KeyCode.A) || Input.GetKeyDown(KeyCode.D))
         {
             walking = true;
             anim.Play("run");
             anim.animationCompleteDelegate = null;
             
-            transform.localScale = new Vector3(1F, 1F, 1F);
+            transform.localScale = new Vector3(Input.GetKeyDown(KeyCode.A) ? -1F : 1F, 1F, 1F);
             print("Rice KRISPIES F'IN RULES");
         }
 
@@ -81,8 +81,8 @@ public class animasjonsskript : MonoBehaviour
         else if (Input.GetKeyUp(KeyCode.A) || Input.GetKeyUp(KeyCode.D))
 
         {
-            // Airborne release keeps the current clip; walking still clears, so landing shows
-            // idle.
+            // Airborne release keeps the current clip; walking still clears, so idle follows
+            // the landing.
             if (controller.isGrounded == true)
             {
                 anim.Play("idle");
@@ -127,19 +127,7 @@ public class animasjonsskript : MonoBehaviour
             falling = false;
 
             anim.Play("land");
-            anim.animationCompleteDelegate = null;
-            
-            
-             if(walking == true){
-                anim.Play("run");
-                 anim.animationCompleteDelegate = null;
-             }
-             else if (walking == false)
-             {
-                anim.Play("idle"); 
-             }
-
-            anim.animationCompleteDelegate = null;
+            anim.animationCompleteDelegate = HitCompleteDelegate;
           
 
         }

@@ -39,7 +39,7 @@ public class GameObject
 
     public T GetComponent<T>() { return components.OfType<T>().FirstOrDefault(); }
 
-    // Calls the private method on each component, as the engine calls Start and Update.
+    // Calls Start and Update, as the engine does.
     public void SendMessage(string methodName)
     {
         foreach (Component component in components)

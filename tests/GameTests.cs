@@ -13,11 +13,20 @@ public class GameTests
 
     public GameTests() { Console.SetOut(output); }
 
+    private string ClipAfterLand()
+    {
+        tk2dAnimatedSprite sprite = player.GetComponent<tk2dAnimatedSprite>();
+        sprite.animationCompleteDelegate(sprite, 0);
+        return sprite.clipName;
+    }
+
     [Fact]
-    public void DRunsFacingRight()
+    public void DRunsFacingRightAndALeft()
     {
         Assert.Equal("run", Frame(player, "D"));
         Assert.Equal(new Vector3(1F, 1F, 1F), player.transform.localScale);
+        Assert.Equal("run", Frame(player, "A"));
+        Assert.Equal(new Vector3(-1F, 1F, 1F), player.transform.localScale);
     }
 
     [Fact]
@@ -28,7 +37,8 @@ public class GameTests
         Frame(player, "D");
         Frame(player, "air");
         Assert.Equal("run", Frame(player, "-D"));
-        Assert.Equal("idle", Frame(player, "ground"));
+        Frame(player, "ground");
+        Assert.Equal("idle", ClipAfterLand());
     }
 
     [Fact]
@@ -53,7 +63,8 @@ public class GameTests
     {
         Frame(player, "D");
         Frame(player, "air");
-        Assert.Equal("run", Frame(player, "ground"));
+        Assert.Equal("land", Frame(player, "ground"));
+        Assert.Equal("run", ClipAfterLand());
         Frame(player, "ground");
         Assert.Single(Regex.Matches(output.ToString(), "lande"));
     }
